@@ -1,0 +1,8 @@
+using UnityEngine;
+
+public class kgChapterOneState : kgAGameState {
+
+	public kgChapterOneState () {
+		
+	}
+}

@@ -1,0 +1,8 @@
+using UnityEngine;
+
+public class kgChapterThreeState : kgAGameState {
+
+	public kgChapterThreeState () {
+		
+	}
+}

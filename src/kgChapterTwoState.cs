@@ -1,0 +1,8 @@
+using UnityEngine;
+
+public class kgChapterTwoState : kgAGameState {
+
+	public kgChapterTwoState () {
+		
+	}
+}

@@ -1,0 +1,9 @@
+/// <summary>
+/// Input kinds for form elements: text line, text, check box, radio.
+/// </summary>
+public enum kgEFormTypes {
+TEXTLINE,
+TEXT,
+CHECK,
+RADIO
+}

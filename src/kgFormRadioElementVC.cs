@@ -1,0 +1,10 @@
+using UnityEngine;
+
+public class kgFormRadioElementVC : kgAFormElementVC 
+{	
+	public void valueChanged( bool newValue ){
+		if (entity != null) {
+			entity.elementValue = ( newValue ? entity.description : string.Empty);
+		}
+	}
+}

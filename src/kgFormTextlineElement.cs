@@ -1,0 +1,21 @@
+public class kgFormTextlineElement : kgAFormElement
+{	
+	private int _textLength = 320;
+	private bool _isNumber = false;
+	
+	public kgFormTextlineElement( string myName, string myDescription, int myTextLength = 320, bool myIsNumber = false ) : base (myName, myDescription)
+	{
+		_textLength = myTextLength;
+		_isNumber = myIsNumber;
+	}
+	
+	public bool isNumber
+	{
+		get{return _isNumber;}
+	}
+	
+	public int textLength
+	{
+		get{return _textLength;}
+	}
+}

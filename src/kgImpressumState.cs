@@ -1,0 +1,8 @@
+using UnityEngine;
+
+public class kgImpressumState : kgAGameState {
+
+	public kgImpressumState () {
+		
+	}
+}

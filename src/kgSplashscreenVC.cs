@@ -1,0 +1,8 @@
+using UnityEngine;
+
+public class kgSplashscreenVC : kgAScreenViewController {
+
+	public kgSplashscreenVC () {
+		
+	}
+}

@@ -1,0 +1,8 @@
+using UnityEngine;
+
+public class kgStandardPanel : kgAPanel {
+
+	public kgStandardPanel () {
+		
+	}
+}

@@ -1,0 +1,5 @@
+public class kgStartScreenState : kgAGameState {
+	public kgStartScreenState () {
+		
+	}
+}
