@@ -1,8 +1,6 @@
 using UnityEngine;
 using System.Collections.Generic;
 
-public delegate void StateChangeCallback( kgAGameState newState );
-
 public abstract class kgAGame : MonoBehaviour 
 {
 	public kgIEntityManager entityManager;

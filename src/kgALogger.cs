@@ -59,38 +59,38 @@ public abstract class kgALogger :kgILogger {
 		_logFilePathAndName = newLogFilePathAndName;
 	}
 
-	public void trace(string inMessage, object inObject = null, kgELogMsgTag tag = kgELogMsgTag.NONE) {
+	public void trace(string inMessage, object inObject = null, kgELogMsgTag tag = kgELogMsgTag.ALL) {
 		logLine(kgELogMsgType.TRACE, inMessage, inObject, tag);
 	}
 
-	public void debug(string inMessage, object inObject = null, kgELogMsgTag tag = kgELogMsgTag.NONE) {
+	public void debug(string inMessage, object inObject = null, kgELogMsgTag tag = kgELogMsgTag.ALL) {
 		logLine(kgELogMsgType.DEBUG, inMessage, inObject, tag);
 	}
 
-	public void info(string inMessage, object inObject = null, kgELogMsgTag tag = kgELogMsgTag.NONE) {
+	public void info(string inMessage, object inObject = null, kgELogMsgTag tag = kgELogMsgTag.ALL) {
 		logLine(kgELogMsgType.INFO, inMessage, inObject, tag);
 	}
 
-	public void log(string inMessage, object inObject = null, kgELogMsgTag tag = kgELogMsgTag.NONE) {
+	public void log(string inMessage, object inObject = null, kgELogMsgTag tag = kgELogMsgTag.ALL) {
 		logLine(kgELogMsgType.LOG, inMessage, inObject, tag);
 	}
 
-	public void warn(string inMessage, object inObject = null, kgELogMsgTag tag = kgELogMsgTag.NONE) {
+	public void warn(string inMessage, object inObject = null, kgELogMsgTag tag = kgELogMsgTag.ALL) {
 		logLine(kgELogMsgType.WARNING, inMessage, inObject, tag);
 	}
 
-	public void error(string inMessage, object inObject = null, kgELogMsgTag tag = kgELogMsgTag.NONE) {
+	public void error(string inMessage, object inObject = null, kgELogMsgTag tag = kgELogMsgTag.ALL) {
 		logLine(kgELogMsgType.ERROR, inMessage, inObject, tag);
 	}
 
-	public void fatal(string inMessage, object inObject = null, kgELogMsgTag tag = kgELogMsgTag.NONE) {
+	public void fatal(string inMessage, object inObject = null, kgELogMsgTag tag = kgELogMsgTag.ALL) {
 		logLine(kgELogMsgType.FATAL, inMessage, inObject, tag);
 	}
 
 
 	private void logLine(kgELogMsgType inType, string inMessage, object inObject, kgELogMsgTag tag) {
 		if(inType>=logLevel){
-			if(logTag==kgELogMsgTag.NONE || logTag==tag){
+			if(logTag==kgELogMsgTag.ALL || logTag==tag){
 				switch (inType) {
 				case kgELogMsgType.TRACE:
 					if(inObject==null){

@@ -44,7 +44,7 @@ public class kgFadeUIImage : kgANode {
 			}
 		}
 		
-		if (fade == kgFadeUIDirection.FADE_IN) {
+		if (fade == kgFadeUIDirection.IN) {
 			_targetColor = new Color(_startColor.r,_startColor.g,_startColor.b,1f);
 			for (int i = 0; i < additionalTargetObjects.Length; i++) {
 				_additionalTargetColors[i] = new Color(_additionalStartColors[i].r,_additionalStartColors[i].g,_additionalStartColors[i].b,1f);

@@ -42,11 +42,11 @@ public class kgGameLogger :kgALogger {
 
 		// search for files, filter them by prefix
 		string[] allFilePaths = Directory.GetFiles(_logDirectory, "*.log");
+		Array.Sort(allFilePaths, StringComparer.Ordinal);
 		List<string> matches = new List<String>();
 
 		for (int i=0; i<allFilePaths.Length; i++) {
-			allFilePaths[i] = allFilePaths[i].Replace("/", "\\");
-			string[] pathParts = allFilePaths[i].Split('\\');
+			string[] pathParts = allFilePaths[i].Replace("/", "\\").Split('\\');
 			string[] filenameParts = pathParts[pathParts.Length-1].Split('_');
 
 			if (filenameParts[0] == _logPrefix) {

@@ -2,11 +2,15 @@ using UnityEngine;
 
 public class kgLab : kgAScreenViewController {
 	public kgLabmodel labmodel;
+	public kgPanelVC panelInfoLandnutzung;
+	public kgPanelVC panelInfoFlussform;
 
 	public void clickedInfoLandnutzung(){
+		this.panelInfoLandnutzung.toggle();
 	}
 	
 	public void clickedInfoFlussform(){
+		this.panelInfoFlussform.toggle();
 	}
 	
 	public void clickedLandnutzungSiedlung(){

@@ -14,7 +14,7 @@ public class kgRepeaterNode : kgADecoratorNode {
 	protected override kgENodeFeedback doProcess (Hashtable treeContext)
 	{
 		var result = childNode.process (treeContext);
-		if (result == kgENodeFeedback.FAILED) {
+		if (result == kgENodeFeedback.FAILURE) {
 			_current++;
 			// With count 3, the third failure is returned; a count below 1 is never matched.
 			if (_current == count) {

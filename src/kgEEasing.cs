@@ -1,7 +1,7 @@
 /// <summary>
 /// Names easing curves, each with a fixed integer value from 0 to 6.
 /// </summary>
-public enum kgSmoothType {
+public enum kgEEasing {
     SMOOTHSTEP = 0, 
     SQUARED = 1, 
     QUBIC = 2, 

@@ -1,0 +1,6 @@
+public class kgFormRadioElement : kgAFormElement
+{	
+	public kgFormRadioElement( string myName, string myDescription ) : base (myName, myDescription)
+	{
+	}
+}

@@ -1,0 +1,27 @@
+// Stand-in for Unity's events (UnityEngine.Events): listeners added at run time, invoked in order.
+using System;
+using System.Collections.Generic;
+
+namespace UnityEngine.Events
+{
+    public delegate void UnityAction();
+    public delegate void UnityAction<T0>(T0 arg0);
+
+    [Serializable]
+    public class UnityEvent
+    {
+        [NonSerialized] private List<UnityAction> _listeners = new List<UnityAction>();
+        public void AddListener(UnityAction call) { _listeners.Add(call); }
+        public void RemoveListener(UnityAction call) { _listeners.Remove(call); }
+        public void Invoke() { foreach (UnityAction call in _listeners.ToArray()) call(); }
+    }
+
+    [Serializable]
+    public abstract class UnityEvent<T0>
+    {
+        [NonSerialized] private List<UnityAction<T0>> _listeners = new List<UnityAction<T0>>();
+        public void AddListener(UnityAction<T0> call) { _listeners.Add(call); }
+        public void RemoveListener(UnityAction<T0> call) { _listeners.Remove(call); }
+        public void Invoke(T0 arg0) { foreach (UnityAction<T0> call in _listeners.ToArray()) call(arg0); }
+    }
+}
