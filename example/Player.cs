@@ -30,7 +30,7 @@ public class Player
         Scenes.Start();
         Play(0.5f);
         _output.WriteLine(Render());
-        for (int i = 0; i < 600 && !(kgAGame.instance?.state is kgStartScreenState); i++) Play(Frame);
+        for (int i = 0; i < 600 && !(kgAGame.instance != null && kgAGame.instance.state is kgStartScreenState); i++) Play(Frame);
         Play(2f);
     }
 

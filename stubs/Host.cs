@@ -31,10 +31,11 @@ namespace UnityEngine
         /// <summary>Exceptions thrown by messages and coroutines, which are logged and passed over as in Unity.</summary>
         public static List<Exception> errors = new List<Exception>();
 
-        /// <summary>Forgets the scene, scenes, bundles, coroutines and input, and sets the base folder.</summary>
+        /// <summary>Forgets the scene (its objects then count as destroyed), scenes, bundles, coroutines and input, and sets the base folder.</summary>
         public static void Reset(string folder)
         {
             baseFolder = folder;
+            foreach (Object o in scene.SelectMany(go => go.components.Cast<Object>().Append(go))) o.destroyed = true;
             scene.Clear(); _coroutines.Clear(); _destroyLater.Clear(); _scenes.Clear(); _loading.Clear();
             bundles.Clear(); errors.Clear();
             frameCount = 0; quitRequested = false; Time.deltaTime = 0;
