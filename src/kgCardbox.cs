@@ -90,7 +90,7 @@ public class kgCardbox<T> : kgICardbox<T> {
 	}
 	
 	private void sortCards() {
-		_priorities.Sort(delegate(KeyValuePair<int,int> next, KeyValuePair<int,int> first) {
+		_priorities.Sort(delegate(KeyValuePair<int,int> first, KeyValuePair<int,int> next) {
 			return first.Value.CompareTo(next.Value) == 0 ? Random.Range(-1,1) : first.Value.CompareTo(next.Value);
 		});	
 	}

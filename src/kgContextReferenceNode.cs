@@ -12,7 +12,7 @@ public class kgContextReferenceNode : kgADecoratorNode {
 	protected override void doInit(Hashtable treeContext) {
 		
 		foreach (kgBehaviourContextVar monoBehaviourContextReference in monoBehaviourContextReferences) {
-			treeContext.Add(monoBehaviourContextReference.contextVar, monoBehaviourContextReference.monoBehaviourRef);
+			treeContext[monoBehaviourContextReference.contextVar] = monoBehaviourContextReference.monoBehaviourRef;
 		}
 		
 		childNode.init(treeContext);

@@ -11,6 +11,18 @@ public class kgScreenShowNode : kgANode {
 	private int transitions = 0;
 	
 	protected override kgENodeFeedback doProcess(Hashtable treeContext) {
+		if (waitForCallback) {
+			if (transitions > 0) {
+				return kgENodeFeedback.RUNNING;
+			} else {
+				return kgENodeFeedback.SUCCESS;
+			}
+		}
+		
+		return kgENodeFeedback.SUCCESS;
+	}
+
+	protected override void doInit(Hashtable treeContext) {
 		foreach (kgAPanel panel in showScreens) {
 			transitions++;
 			panel.show(delegate {
@@ -24,19 +36,6 @@ public class kgScreenShowNode : kgANode {
 				transitions--;
 			});
 		}
-		
-		if (waitForCallback) {
-			if (transitions > 0) {
-				return kgENodeFeedback.RUNNING;
-			} else {
-				return kgENodeFeedback.SUCCESS;
-			}
-		}
-		
-		return kgENodeFeedback.SUCCESS;
-	}
-
-	protected override void doInit(Hashtable treeContext) {
 	}
 	
 	protected override string getNodeName () {
