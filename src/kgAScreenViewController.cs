@@ -26,6 +26,9 @@ public abstract class kgAScreenViewController : kgAComponentViewController<kgAGa
 	public void show() {
 		if (_isHidden) {
 			_isHidden = false;
+			if(bhvHide){
+				bhvHide.stopBehaviour();
+			}
 			gameObject.SetActive(true);
 			if (bhvShow != null) {
 				bhvShow.eBehaviourFinished -= showCallback; 

@@ -73,4 +73,18 @@ public class NavigationTests
         Assert.True(Host.quitRequested);
         Assert.Empty(Host.errors);
     }
+
+    [Fact]
+    public void AScreenAskedToShowWhileItHidesEndsShown()
+    {
+        kgIngameMenu menu = Stage.Find<kgIngameMenu>("IngameMenu");
+        menu.clickLab();
+        Stage.Seconds(0.1f);
+        menu.clickHome();
+        Stage.Seconds(2f);
+        Assert.True(Stage.Find<kgStartScreen>("StartScreen").gameObject.activeSelf);
+        Assert.False(Stage.Find<kgStartScreen>("StartScreen").isHidden());
+        Assert.False(Stage.Find<kgLab>("Lab").gameObject.activeSelf);
+        Assert.Equal(1f, Stage.Find<UnityEngine.UI.Image>("StartScreen").color.a);
+    }
 }
