@@ -31,7 +31,7 @@ namespace UnityEngine
         /// <summary>Exceptions thrown by messages and coroutines, which are logged and passed over as in Unity.</summary>
         public static List<Exception> errors = new List<Exception>();
 
-        /// <summary>Forgets the scene (its objects then count as destroyed), scenes, bundles, coroutines and input, and sets the base folder.</summary>
+        /// <summary>Forgets the scene (its objects then count as destroyed), scenes, bundles, coroutines, input, screen and platform, and sets the base folder.</summary>
         public static void Reset(string folder)
         {
             baseFolder = folder;
@@ -39,6 +39,7 @@ namespace UnityEngine
             scene.Clear(); _coroutines.Clear(); _destroyLater.Clear(); _scenes.Clear(); _loading.Clear();
             bundles.Clear(); errors.Clear();
             frameCount = 0; quitRequested = false; Time.deltaTime = 0;
+            Screen.size = new Vector2(1920, 1080); Application.mobile = false;
             Input.Reset(); PlayerPrefs.Reset();
             EventSystems.EventSystem.current = null;
         }
