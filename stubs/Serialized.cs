@@ -19,7 +19,7 @@ namespace UnityEngine
             {
                 foreach (FieldInfo field in t.GetFields(Fields))
                 {
-                    if (field.IsInitOnly || field.IsNotSerialized || !IsSerializable(field.FieldType)) continue;
+                    if (field.IsInitOnly || field.IsDefined(typeof(NonSerializedAttribute)) || !IsSerializable(field.FieldType)) continue;
                     if (!field.IsPublic && field.GetCustomAttribute<SerializeField>() == null) continue;
                     object value = Copy(field.GetValue(from), field.FieldType, map);
                     if (value != null || !IsClass(field.FieldType)) field.SetValue(to, value);
@@ -35,7 +35,7 @@ namespace UnityEngine
             if (t.IsArray) return t.GetArrayRank() == 1 && IsElement(t.GetElementType());
             if (t.IsGenericType && t.GetGenericTypeDefinition() == typeof(List<>)) return IsElement(t.GetGenericArguments()[0]);
             if (t.IsGenericType || t.Namespace != null && t.Namespace.StartsWith("System") || typeof(Delegate).IsAssignableFrom(t)) return false;
-            return t.IsValueType ? t.Namespace == "UnityEngine" || t.IsSerializable : t.IsClass && t.IsSerializable;
+            return t.IsValueType ? t.Namespace == "UnityEngine" || t.IsDefined(typeof(SerializableAttribute), false) : t.IsClass && t.IsDefined(typeof(SerializableAttribute), false);
         }
 
         private static bool IsElement(Type t)

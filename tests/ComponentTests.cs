@@ -9,7 +9,6 @@ using static UnityEngine.KeyCode;
 
 public class ComponentTests
 {
-
     static PointerEventData P(float x = 0, float y = 0, int id = 0) => new PointerEventData(EventSystem.current) { position = new Vector2(x, y), pointerId = id };
     static void Ev<T>(GameObject g, PointerEventData d, Action<T, PointerEventData> f) where T : IEventSystemHandler => ExecuteEvents.Execute<T>(g, d, (h, e) => f(h, (PointerEventData)e));
     static void Up(GameObject g, PointerEventData d = null) => Ev<IPointerUpHandler>(g, d ?? P(), (h, e) => h.OnPointerUp(e));
