@@ -75,14 +75,20 @@ public static class Editor
             Add<kgWaitForSecondsNode>(go, ("duration", 0.2f))));
     }
 
+    /// <summary>The bhvShow and bhvHide of a panel or screen: its background fades in, or out.</summary>
+    public static (kgBehaviourTreeVC, kgBehaviourTreeVC) ShowHide(Transform parent, Image background, float duration)
+    {
+        return (Tree("bhvShow", parent, t => Fade(t, background, kgFadeUIDirection.IN, duration)),
+            Tree("bhvHide", parent, t => Fade(t, background, kgFadeUIDirection.OUT, duration)));
+    }
+
     /// <summary>A panel that shows and hides itself through fades of its background.</summary>
     public static kgPanelVC Panel(string name, Transform parent, bool useDefaultBehaviour, params string[] keys)
     {
         GameObject go = Go(name, parent);
         Image background = Add<Image>(go);
         kgPanelVC panel = Add<kgPanelVC>(go, ("useDefaultBehaviour", useDefaultBehaviour));
-        panel.bhvShow = Tree("bhvShow", go.transform, t => Fade(t, background, kgFadeUIDirection.IN, 0.3f));
-        panel.bhvHide = Tree("bhvHide", go.transform, t => Fade(t, background, kgFadeUIDirection.OUT, 0.3f));
+        (panel.bhvShow, panel.bhvHide) = ShowHide(go.transform, background, 0.3f);
         foreach (string key in keys) Label(key, go.transform);
         return panel;
     }

@@ -49,35 +49,36 @@ public class Player
     {
         string[] parts = line.Trim().Split(' ', StringSplitOptions.RemoveEmptyEntries);
         int dot = parts[0].IndexOf('.');
+        string name = dot < 1 ? line : parts[0].Substring(0, dot), member = parts[0].Substring(dot + 1);
         GameObject go = dot < 1 ? null : Object.FindObjectsOfType(typeof(GameObject)).Cast<GameObject>()
-            .FirstOrDefault(g => g.name == parts[0].Substring(0, dot) || g.name == parts[0].Substring(0, dot) + "(Clone)");
-        string member = parts[0].Substring(dot + 1);
-        bool done = false;
-        foreach (Component c in go?.GetComponentsInChildren<Component>(false).Where(c => c.gameObject == go) ?? new Component[0])
+            .FirstOrDefault(g => g.name == name || g.name == name + "(Clone)");
+        if (go == null || !go.GetComponentsInChildren<Component>(false).Where(c => c.gameObject == go).Any(c => Apply(c, member, parts)))
         {
-            Type type = c.GetType();
-            if (done) break;
-            if (parts.Length == 1 && type.GetMethod(member, BindingFlags.Public | BindingFlags.Instance, null, Type.EmptyTypes, null) is MethodInfo method)
-            {
-                method.Invoke(c, null);
-                done = true;
-            }
-            else if (parts.Length == 2 && float.TryParse(parts[1], System.Globalization.NumberStyles.Float, System.Globalization.CultureInfo.InvariantCulture, out float value))
-            {
-                PropertyInfo property = type.GetProperty(member, BindingFlags.Public | BindingFlags.Instance);
-                FieldInfo field = type.GetField(member, BindingFlags.Public | BindingFlags.Instance);
-                if (property?.PropertyType == typeof(float)) property.SetValue(c, value);
-                else if (field?.FieldType == typeof(float)) field.SetValue(c, value);
-                done = property?.PropertyType == typeof(float) || field?.FieldType == typeof(float);
-            }
-        }
-        if (!done)
-        {
-            _output.WriteLine(go == null ? "nothing shown is called " + (dot < 1 ? line : parts[0].Substring(0, dot)) : "cannot do " + line);
+            _output.WriteLine(go == null ? "nothing shown is called " + name : "cannot do " + line);
             return;
         }
         Play(2f);
         if (Host.quitRequested) _output.WriteLine("-- quit");
+    }
+
+    /// <summary>Calls the public method, or sets the float member to the value given; false when the component has neither.</summary>
+    private static bool Apply(Component c, string member, string[] parts)
+    {
+        Type type = c.GetType();
+        if (parts.Length == 1)
+        {
+            MethodInfo method = type.GetMethod(member, BindingFlags.Public | BindingFlags.Instance, null, Type.EmptyTypes, null);
+            method?.Invoke(c, null);
+            return method != null;
+        }
+        if (parts.Length != 2 || !float.TryParse(parts[1], System.Globalization.NumberStyles.Float, System.Globalization.CultureInfo.InvariantCulture, out float value))
+            return false;
+        PropertyInfo property = type.GetProperty(member, BindingFlags.Public | BindingFlags.Instance);
+        FieldInfo field = type.GetField(member, BindingFlags.Public | BindingFlags.Instance);
+        if (property?.PropertyType == typeof(float)) property.SetValue(c, value);
+        else if (field?.FieldType == typeof(float)) field.SetValue(c, value);
+        else return false;
+        return true;
     }
 
     public string Render()

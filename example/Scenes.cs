@@ -53,10 +53,9 @@ public static class Scenes
     private static T Screen<T>(string name, out Image background, params string[] keys) where T : kgAScreenViewController
     {
         GameObject go = Go(name);
-        Image image = background = Add<Image>(go);
+        background = Add<Image>(go);
         T screen = Add<T>(go);
-        screen.bhvShow = Tree("bhvShow", go.transform, t => Fade(t, image, kgFadeUIDirection.IN, 0.4f));
-        screen.bhvHide = Tree("bhvHide", go.transform, t => Fade(t, image, kgFadeUIDirection.OUT, 0.4f));
+        (screen.bhvShow, screen.bhvHide) = ShowHide(go.transform, background, 0.4f);
         foreach (string key in keys) Label(key, go.transform);
         return screen;
     }
