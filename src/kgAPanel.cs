@@ -40,6 +40,8 @@ public abstract class kgAPanel : MonoBehaviour {
 			} else {
 				showCallback(null);
 			}
+		} else if (_state == PanelState.OPEN) {
+			showCallback(null);
 		} else if (_state == PanelState.CLOSING) {
 			_hideCallback = show;
 		}
@@ -64,12 +66,17 @@ public abstract class kgAPanel : MonoBehaviour {
 			} else {
 				hideCallback(null);
 			}
+		} else if (_state == PanelState.CLOSED) {
+			hideCallback(null);
 		} else if (_state == PanelState.OPENING) {
 			_showCallback = hide;
 		}
 	}
 
 	public bool isHidden() {
+		if (_state == PanelState.NONE) {
+			return !gameObject.activeSelf;
+		}
 		return _state == PanelState.CLOSING || _state == PanelState.CLOSED;
 	}
 

@@ -14,6 +14,9 @@ public class kgCardbox<T> : kgICardbox<T> {
 	
 	public void addCards(List<T> cards) {
 		Debug.Log("addcards");
+		_cards.Clear();
+		_priorities.Clear();
+		_currentPriorityID = 0;
 		for (int i = 0; i < cards.Count; i++) {
 			_cards.Add(cards[i]);
 			_priorities.Add(new KeyValuePair<int, int>(i, 0));
@@ -90,6 +93,7 @@ public class kgCardbox<T> : kgICardbox<T> {
 	}
 	
 	private void sortCards() {
+		_currentPriorityID = 0;
 		_priorities.Sort(delegate(KeyValuePair<int,int> first, KeyValuePair<int,int> next) {
 			return first.Value.CompareTo(next.Value) == 0 ? Random.Range(-1,1) : first.Value.CompareTo(next.Value);
 		});	

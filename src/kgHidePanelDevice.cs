@@ -35,7 +35,7 @@ public class kgHidePanelDevice : MonoBehaviour, IPointerClickHandler, IDeselectH
 
         ExecuteEvents.ExecuteHierarchy(this.transform.parent.gameObject, eventData, delegate(IPointerClickHandler a, BaseEventData b)
             {
-                
+                a.OnPointerClick((PointerEventData)b);
             });
     }
 

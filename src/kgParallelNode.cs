@@ -26,6 +26,7 @@ public class kgParallelNode : kgACompositeNode {
 			kgANode node = _processingChilds[i];
 			switch(node.process(treeContext)) {
 			case kgENodeFeedback.SUCCESS:
+				_processingChilds.RemoveAt(i);
 				break;
 			case kgENodeFeedback.FAILURE:
 				return kgENodeFeedback.FAILURE;

@@ -36,7 +36,7 @@ public class kgPopupGroup : MonoBehaviour, IEventSystemHandler, ISelectHandler, 
 
     public void OnPointerExit(PointerEventData eventData)
     {
-        if (!Application.isMobilePlatform && !this.popupPanel.isHidden())
+        if (this.closeOnMouseExit && !Application.isMobilePlatform && !this.popupPanel.isHidden())
             EventSystem.current.SetSelectedGameObject(null);
 
 

@@ -22,6 +22,7 @@ public class kgUntilTrueNode: kgANode
 			if (isTrigger) {
 				treeContext[checkVar] = false;
 			}
+			_succeeded = true;
 			return kgENodeFeedback.SUCCESS;
 		}
 		return kgENodeFeedback.RUNNING;

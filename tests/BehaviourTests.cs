@@ -81,6 +81,12 @@ public class BehaviourTests
         par.setTrigger("y");
         Stage.Frames(1);
         Assert.False(par.isBehaving);
+        Assert.InRange(Run(Tree(g => Comp<kgParallelNode>(g, N<kgWaitForSecondsNode>(g, ("duration", 0.1f)), N<kgWaitForSecondsNode>(g, ("duration", 0.3f))))), 17, 20);
+        var once = Tree(g => Comp<kgParallelNode>(g, Until(g, "x"), N<kgWaitForSecondsNode>(g, ("duration", 0.3f))));
+        once.startBehaviour();
+        once.setTrigger("x");
+        Assert.InRange(Run(once, 60, false), 17, 20);
+        Assert.Equal(kgENodeFeedback.SUCCESS, once.GetComponentInChildren<kgUntilTrueNode>().process(once.behaviourContext));
 
         var counts = new int[3];
         var r = Tree(g => N<kgRouletteNode>(g, ("_childNodes", new List<MonoBehaviour> { Ok(g, "c0"), Ok(g, "c1"), Ok(g, "c2") }), ("pocketSize", new[] { 1, 3, 0 })));
@@ -296,6 +302,12 @@ public class BehaviourTests
         Stage.Frames(25);
         Assert.True(stays.gameObject.activeSelf && open.gameObject.activeSelf && !open.isHidden());
 
+        kgPanelVC off = Editor.Panel("F", root, false);
+        off.gameObject.SetActive(false);
+        Assert.True(off.isHidden());
+        off.toggle();
+        Assert.True(off.gameObject.activeSelf && !off.isHidden());
+
         var q = new GameObject("Q").AddComponent<kgStandardPanel>();
         q.hide(() => log.Add("instant"));
         Assert.Equal("instant", log.Last());
@@ -304,6 +316,7 @@ public class BehaviourTests
         var node = Tree(g => N<kgScreenShowNode>(g, ("showScreens", new kgAPanel[] { p }), ("hideScreens", new kgAPanel[] { stays }), ("waitForCallback", true)));
         Assert.InRange(Run(node, 60), 18, 22);
         Assert.True(p.gameObject.activeSelf && !stays.gameObject.activeSelf);
+        Assert.InRange(Run(node, 60), 0, 1);
         Assert.Empty(Host.errors);
     }
 

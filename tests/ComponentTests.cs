@@ -121,6 +121,9 @@ public class ComponentTests
         Select(group); Select(other); Shown(false);
         Host.SetMobile(true); es.SetSelectedGameObject(group); Exit(group); Exit(device); Stage.Frames(1); Shown(true);
         Host.SetMobile(false); Exit(device); Shown(false);
+        int clicks = 0; item.onClick.AddListener(() => clicks++);
+        Click(Editor.Child<kgHidePanelDevice>("Inner", item.transform, ("panel", panel)).gameObject); Assert.Equal(1, clicks);
+        group.GetComponent<kgPopupGroup>().closeOnMouseExit = false; Select(group); Exit(group); Stage.Frames(1); Shown(true);
     }
 
     [Fact]

@@ -145,6 +145,10 @@ public class CardboxTests
         }
         Assert.Equal(new[] { "A", "B", "C", "D" }, seen.OrderBy(s => s));
         Assert.Equal(new[] { 1, 1, 1, 1 }, box.getKnowledgeLevels());
+        box.addCards(new List<string> { "Quelle", "See" });
+        Assert.Equal(new[] { 0, 0 }, box.getKnowledgeLevels());
+        Assert.Equal("See", box.getCard(new List<int> { 1 }));
+        Assert.Equal("Quelle", box.getCard(new List<int> { 0 }));
     }
 
     [Fact]
@@ -165,5 +169,6 @@ public class CardboxTests
         Assert.Equal("A", box.getCard(new List<int> { 0 }));
         box.cardSucceeded();
         Assert.Equal(new[] { 4, 0, 1 }, box.getKnowledgeLevels());
+        Assert.Equal("B", box.getCard());
     }
 }
