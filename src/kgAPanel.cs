@@ -43,7 +43,7 @@ public abstract class kgAPanel : MonoBehaviour {
 		} else if (_state == PanelState.OPEN) {
 			showCallback(null);
 		} else if (_state == PanelState.CLOSING) {
-			_hideCallback = show;
+			_hideCallback += show;
 		}
 	}
 
@@ -69,7 +69,7 @@ public abstract class kgAPanel : MonoBehaviour {
 		} else if (_state == PanelState.CLOSED) {
 			hideCallback(null);
 		} else if (_state == PanelState.OPENING) {
-			_showCallback = hide;
+			_showCallback += hide;
 		}
 	}
 

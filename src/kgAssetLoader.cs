@@ -27,7 +27,11 @@ public class kgAssetLoader<T> where T : UnityEngine.Object {
 
 	public void addCallback(Action<T> callback)
 	{
-		this._callbacks.Add(callback);
+		if (this.loaded) {
+			callback(this._loadedAsset);
+		} else {
+			this._callbacks.Add(callback);
+		}
 	}
 
 	/// <summary>

@@ -1,5 +1,6 @@
 using UnityEngine;
 using System.Collections.Generic;
+using System.Linq;
 
 public class kgCardbox<T> : kgICardbox<T> {
 
@@ -94,8 +95,6 @@ public class kgCardbox<T> : kgICardbox<T> {
 	
 	private void sortCards() {
 		_currentPriorityID = 0;
-		_priorities.Sort(delegate(KeyValuePair<int,int> first, KeyValuePair<int,int> next) {
-			return first.Value.CompareTo(next.Value) == 0 ? Random.Range(-1,1) : first.Value.CompareTo(next.Value);
-		});	
+		_priorities = _priorities.OrderBy(pair => pair.Value).ThenBy(pair => Random.Range(0f, 1f)).ToList();
 	}
 }

@@ -457,7 +457,7 @@ public class kgGrundwasserAppLocalisation : kgALocalisation {
 		generateFRA("labinfo_2_copy_6", "C'est en particulier au cours des guerres, lorsque les produits alimentaires venaient à manquer, que les hommes ont rectifié les cours d'eau afin d'aménager des terres cultivables.");
 		generateFRA("labinfo_2_subhead_7", "Protection contre les crues - mal vu!");
 		generateFRA("labinfo_2_copy_7", "On a longtemps pensé qu'un cours d'eau rectiligne pouvait évacuer plus rapidement l'eau des crues. Ce n'est pas non plus tout à fait faux. L'onde de crue arrive cependant avec davantage de puissance dans la partie inférieure du cours d'eau. On essaie aujourd'hui de donner de l'espace au cours d'eau et d'étirer l'onde de crue, afin de limiter les dégâts qu'elle provoque.");
-		generateFRA("labinfo_2_link_text", "Si tu souhaites en savoir plus sur le thème «Protection contre les crues»:");
+		generateFRA("labinfo_2_link_text", "Si tu souhaites en savoir plus sur le thème «Protection des eaux souterraines»:");
 		#endregion
 
 		#region Italian Text

@@ -22,7 +22,7 @@ public class kgLabWarningSign : MonoBehaviour {
 						this.targetWarningGO.SetActive(true);
 					}
 					else{
-						this.targetWarningGO.SetActive(false);
+						this.targetWarningGO.SetActive(this.warnDrought && this._grundWasserCache < this.grundWasserDroughtPercent);
 					}
 				}
 			}
@@ -33,7 +33,7 @@ public class kgLabWarningSign : MonoBehaviour {
 						this.targetWarningGO.SetActive(true);
 					}
 					else{
-						this.targetWarningGO.SetActive(false);
+						this.targetWarningGO.SetActive(this.warnFlood && this._flussWasserCache > this.flussWasserFloodPercent);
 					}
 				}
 			}

@@ -26,6 +26,10 @@ public void Start()
   kgAGame.instance.localisation.eLanguageChanged += languageChangedHandler;
   updateLanguage(kgAGame.instance.localisation);
 }
+public void OnDestroy()
+{
+  kgAGame.instance.localisation.eLanguageChanged -= languageChangedHandler;
+}
 
 private void languageChangedHandler(kgALocalisation localisation)
 {

@@ -15,6 +15,10 @@ public class kgLocaliseUIText : MonoBehaviour {
 		updateLanguage(kgAGame.instance.localisation);
 	}
 
+	public void OnDestroy() {
+		kgAGame.instance.localisation.eLanguageChanged -= languageChangedHandler;
+	}
+
 	public void changeID(string newID){
 		textID = newID;
 		updateLanguage(kgAGame.instance.localisation);

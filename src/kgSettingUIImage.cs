@@ -29,6 +29,10 @@ public void Start()
   kgAGame.instance.settings.eSettingsChanged += settingsChangedHandler;
   settingsChangedHandler(kgAGame.instance.settings);
 }
+public void OnDestroy()
+{
+  kgAGame.instance.settings.eSettingsChanged -= settingsChangedHandler;
+}
 
 private void settingsChangedHandler(kgASettings settings)
 {

@@ -153,7 +153,7 @@ public class kgWasserspiegelmodelWasserhoeheVC : kgAComponentViewController<kgIW
                 return temp;
             }
         }
-        return curve.GetPointAt(0);
+        return curve.GetPointAt(0) - this.meshCurve.transform.position;
     }
 
     private void updateMesh()

@@ -149,6 +149,9 @@ public class CardboxTests
         Assert.Equal(new[] { 0, 0 }, box.getKnowledgeLevels());
         Assert.Equal("See", box.getCard(new List<int> { 1 }));
         Assert.Equal("Quelle", box.getCard(new List<int> { 0 }));
+        box.addCards(Enumerable.Range(0, 40).Select(i => "K" + i).ToList());
+        for (int i = 0; i < 100; i++) { box.getCard(); box.cardSucceeded(); }
+        Assert.All(box.getKnowledgeLevels(), level => Assert.InRange(level, 2, 3));
     }
 
     [Fact]
