@@ -12,7 +12,7 @@ public delegate void LanguageChangeCallback(kgALocalisation localisation);
 /// <summary>
 /// Starts with an empty delegate, so it can be raised without subscribers or a null check.
 /// </summary>
-public event LanguageChangeCallback eLanguageChanged = delegate(kgALocalisation a){};
+public event LanguageChangeCallback eLanguageChanged = delegate(kgALocalisation localisation){};
 private string _languageCache = string.Empty;
 public kgALocalisation()
 {
@@ -41,10 +41,10 @@ public Dictionary<string,kgLanguage> getLanguages() { return _languages; }
 /// </summary>
 public kgLanguage getActiveLanguage()
 {
- foreach(KeyValuePair<string,kgLanguage> a in _languages)
+ foreach(KeyValuePair<string,kgLanguage> entry in _languages)
  {
-  if(a.Key == kgAGame.instance.settings.getConfigValue<string>("language"))
-   return a.Value;
+  if(entry.Key == kgAGame.instance.settings.getConfigValue<string>("language"))
+   return entry.Value;
  }
  kgAGame.instance.logger.error("active language not found.",this,kgELogMsgTag.ALL);
  return null;

@@ -80,9 +80,9 @@ public class kgGameLogger :kgALogger {
 			string logTagLine = kgFrameworkHelpers.readFromConfigFile(configPath + fileName, "logTag");
 
 			if (logLevelLine != string.Empty) {
-				int temp;
-				int.TryParse(logLevelLine, out temp);
-				logLevel = (kgELogMsgType)temp;
+				int parsedLogLevel;
+				int.TryParse(logLevelLine, out parsedLogLevel);
+				logLevel = (kgELogMsgType)parsedLogLevel;
 			} else {
 				kgFrameworkHelpers.writeToConfigFile(configPath + fileName, "logLevel", "1");
 				logLevel = kgELogMsgType.LOG;

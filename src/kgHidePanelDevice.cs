@@ -33,9 +33,9 @@ public class kgHidePanelDevice : MonoBehaviour, IPointerClickHandler, IDeselectH
     {
         Debug.Log("pointer click " + this.gameObject);
 
-        ExecuteEvents.ExecuteHierarchy(this.transform.parent.gameObject, eventData, delegate(IPointerClickHandler a, BaseEventData b)
+        ExecuteEvents.ExecuteHierarchy(this.transform.parent.gameObject, eventData, delegate(IPointerClickHandler handler, BaseEventData data)
             {
-                a.OnPointerClick((PointerEventData)b);
+                handler.OnPointerClick((PointerEventData)data);
             });
     }
 

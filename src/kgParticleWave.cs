@@ -19,7 +19,7 @@ void Update()
 {
  if((targetPoint != null) && (wavePoint != null) && (GetComponent<ParticleSystem>() != null) && (GetComponent<ParticleSystem>().isPlaying))
  {
-  int num = GetComponent<ParticleSystem>().GetParticles(_particles);
+  int particleCount = GetComponent<ParticleSystem>().GetParticles(_particles);
   Vector3 origin = GetComponent<ParticleSystem>().transform.position;
   Vector3 end = targetPoint.position;
   Vector3 wave = wavePoint.position;
@@ -27,7 +27,7 @@ void Update()
   // passes this point.
   Vector3 onLine = origin + (end-origin).normalized * Vector3.Dot(wave-origin,(end-origin).normalized);
   Debug.DrawLine(origin,onLine);
-  for(int i=0; i<num; i++)
+  for(int i=0; i<particleCount; i++)
   {
    // Age fraction of the particle: 0 at birth, 1 at death.
    float lifetime = 1-(_particles[i].lifetime / _particles[i].startLifetime);
@@ -40,7 +40,7 @@ void Update()
    // Size is the larger of the age-based growth and the bulge-based size.
    _particles[i].size = Mathf.Max(Mathf.Lerp(sizeRange.x,sizeRange.y,lifetime),Mathf.Lerp(sizeRange.x,sizeRange.y/2,magnitue));
   }
-  GetComponent<ParticleSystem>().SetParticles(_particles,num);
+  GetComponent<ParticleSystem>().SetParticles(_particles,particleCount);
  }
 }
 }

@@ -144,13 +144,13 @@ public class kgWasserspiegelmodelWasserhoeheVC : kgAComponentViewController<kgIW
         
         for (int i = 0; i <= accuracy; i++)
         {
-            float tempt = (float)i / (float)accuracy;
+            float t = (float)i / (float)accuracy;
 
-            Vector3 temp = curve.GetPointAt(tempt) - this.meshCurve.transform.position;
+            Vector3 point = curve.GetPointAt(t) - this.meshCurve.transform.position;
 
-            if (temp.y >= y)
+            if (point.y >= y)
             {
-                return temp;
+                return point;
             }
         }
         return curve.GetPointAt(0) - this.meshCurve.transform.position;
