@@ -6,7 +6,7 @@ public class kgAspectRatioMaxFitter : MonoBehaviour {
 	public AspectRatioFitter.AspectMode aspectMode = AspectRatioFitter.AspectMode.HeightControlsWidth;
 
 	public void Start () {
-		if((float)Screen.width/(float)Screen.height > maxAspectRatio){
+		if((float)Screen.width/Screen.height > maxAspectRatio){
 			AspectRatioFitter fitter = gameObject.AddComponent<AspectRatioFitter>();
 			fitter.aspectRatio = maxAspectRatio;
 			fitter.aspectMode = this.aspectMode;

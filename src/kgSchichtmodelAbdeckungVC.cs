@@ -22,7 +22,7 @@ public class kgSchichtmodelAbdeckungVC : kgAComponentViewController<kgISchichtmo
     {
         for (int i = 0; i < schichten.Length; i++)
         {
-            if ((float)i / (float)schichten.Length <= entity.abdeckung)
+            if ((float)i / schichten.Length <= entity.abdeckung)
             {
                 if (schichten[i].color.a != 1.0f)
                     schichten[i].color = new Color(1, 1, 1, Mathf.Clamp01(1.0f));

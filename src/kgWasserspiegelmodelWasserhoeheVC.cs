@@ -144,7 +144,7 @@ public class kgWasserspiegelmodelWasserhoeheVC : kgAComponentViewController<kgIW
         
         for (int i = 0; i <= accuracy; i++)
         {
-            float t = (float)i / (float)accuracy;
+            float t = (float)i / accuracy;
 
             Vector3 point = curve.GetPointAt(t) - this.meshCurve.transform.position;
 
@@ -193,7 +193,7 @@ public class kgWasserspiegelmodelWasserhoeheVC : kgAComponentViewController<kgIW
     {
         for (int i = 0; i < this.wasserformMeshVertices.Length - 2; i++)
         {
-            wasserformMeshVertices[i] = (this.meshCurve.GetPointAt(Mathf.Clamp01((float)i / (float)(this.wasserformMeshVertices.Length - 3))) - this.meshCurve.transform.position);
+            wasserformMeshVertices[i] = (this.meshCurve.GetPointAt(Mathf.Clamp01((float)i / (this.wasserformMeshVertices.Length - 3))) - this.meshCurve.transform.position);
         }
 
         this.wasserformMeshVertices[wasserformMeshVertices.Length - 2] = new Vector3(this.grundwasserFollowerRight.localPosition.x, this.grundwasserLow.y, this.grundwasserFollowerRight.localPosition.z);
